@@ -50,7 +50,7 @@ public class GatyaAnim : MonoBehaviour {
 				// もしボールの元のデータがなかったら
 				if (ballData == null) {
 					// ボールを生成
-					ballData = (GameObject)Instantiate(ballObj, new Vector3(131 + Camera.main.transform.position.x, -160, 0), Quaternion.identity);
+					ballData = Instantiate(ballObj, new Vector3(131 + Camera.main.transform.position.x, -160, 0), Quaternion.identity);
 					// 生成したball情報にガチャボタンの情報を入れる
 					ballData.GetComponent<Ball>().SetInit(GameObject.Find("gacha_button01").GetComponent<GatyaButton>().GetGatyaId());
 				}

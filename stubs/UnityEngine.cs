@@ -10,8 +10,8 @@ namespace UnityEngine {
 		public string name;
 		bool destroyed;
 
-		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
-			var source = (GameObject)original;
+		public static T Instantiate<T> (T original, Vector3 position, Quaternion rotation) where T : Object {
+			var source = original as GameObject;
 			var copy = new GameObject(source.name + "(Clone)");
 			copy.transform.position = position;
 			foreach (var component in source.components) {
@@ -19,7 +19,7 @@ namespace UnityEngine {
 				clone.gameObject = copy;
 				copy.components.Add(clone);
 			}
-			return copy;
+			return copy as T;
 		}
 
 		public static void Destroy (Object obj) {

@@ -18,7 +18,7 @@ public class TapStart : MonoBehaviour {
 
 		// Shown for 3s, hidden for 0.5s; the reset frame keeps alpha at 0.
 		if(moveTime < 3.0f)
-			// (a)透明度とかの処理。  
+			// 透明度とかの処理。  
 			color.a = 1f;
 		else if(moveTime < 3.5f)
 			color.a = 0;
